@@ -1,0 +1,54 @@
+using UnityEngine;
+
+
+
+public class GamePlayControls : MonoBehaviour
+{	 
+	public AudioClip GamePlayThemeMusic;
+	private bool musicCheck = true;
+	// Use this for initialization
+	void Start ()
+	{				
+	}
+	
+	 
+	// Update is called once per frame
+	void Update () 
+	{
+		// Music is turned off when the setting reads "False" or the mission is complete;
+		// musicCheck is re-armed so a later "True" starts the loop again.
+		if(PlayerPrefs.GetString("MusicOn") == "False" || GamePlayButtonsHandler.MissionCompleted)
+		{ 
+			this.GetComponent<AudioSource>().enabled = false;
+			musicCheck = true;
+		}
+		
+		
+		if(PlayerPrefs.GetString("MusicOn") == "True")
+		{
+			this.GetComponent<AudioSource>().enabled = true;
+			
+			if(musicCheck)
+			{	
+				// Replays the theme every 30 seconds; nothing cancels an earlier InvokeRepeating,
+				// so each re-arm adds another loop.
+				InvokeRepeating("themeMusic", 0, 30 );
+				
+				musicCheck = false;
+			}
+			
+		}
+		
+	
+	}
+	
+	
+	void themeMusic()
+	{
+		if(MyAudioSettings.soundEffects == 1)
+		{
+			audio.PlayOneShot(GamePlayThemeMusic, 1.0f);
+		}
+	}
+	
+}
