@@ -820,7 +820,7 @@ public class GamePlayButtonsHandler : MonoBehaviour
 		if(PlayerPrefs.GetInt("isMission4CompletedReward") == 0)
 		{
 			PlayerPrefs.SetInt("totalGameCash",PlayerPrefs.GetInt("totalGameCash")+600);
-			PlayerPrefs.SetInt("isMission3CompletedReward",1);
+			PlayerPrefs.SetInt("isMission4CompletedReward",1);
 			PlayerPrefs.SetInt("WavesCompleted",7);
 			PlayerPrefs.SetInt("MissionsCompleted",4);
 			PlayerPrefs.SetInt("totalGameGold",PlayerPrefs.GetInt("totalGameGold")+7);
@@ -849,10 +849,10 @@ public class GamePlayButtonsHandler : MonoBehaviour
 		
 		isMissionComplete = true;
 		
-		if(PlayerPrefs.GetInt("isMission4CompletedReward") == 0)
+		if(PlayerPrefs.GetInt("isMission5CompletedReward") == 0)
 		{
 			PlayerPrefs.SetInt("totalGameCash",PlayerPrefs.GetInt("totalGameCash")+800);
-			PlayerPrefs.SetInt("isMission3CompletedReward",1);
+			PlayerPrefs.SetInt("isMission5CompletedReward",1);
 			PlayerPrefs.SetInt("WavesCompleted",7);
 			PlayerPrefs.SetInt("MissionsCompleted",5);
 			PlayerPrefs.SetInt("totalGameGold",PlayerPrefs.GetInt("totalGameGold")+8);

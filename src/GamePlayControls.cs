@@ -15,23 +15,21 @@ public class GamePlayControls : MonoBehaviour
 	// Update is called once per frame
 	void Update () 
 	{
-		// Music is turned off when the setting reads "False" or the mission is complete;
-		// musicCheck is re-armed so a later "True" starts the loop again.
+		// Music is turned off, and its loop cancelled, when the setting reads "False" or the mission
+		// is complete; musicCheck is re-armed so a later "True" starts the loop again.
 		if(PlayerPrefs.GetString("MusicOn") == "False" || GamePlayButtonsHandler.MissionCompleted)
 		{ 
 			this.GetComponent<AudioSource>().enabled = false;
 			musicCheck = true;
+			CancelInvoke("themeMusic");
 		}
-		
-		
-		if(PlayerPrefs.GetString("MusicOn") == "True")
+		else if(PlayerPrefs.GetString("MusicOn") == "True")
 		{
 			this.GetComponent<AudioSource>().enabled = true;
 			
 			if(musicCheck)
 			{	
-				// Replays the theme every 30 seconds; nothing cancels an earlier InvokeRepeating,
-				// so each re-arm adds another loop.
+				// Replays the theme every 30 seconds until music goes off.
 				InvokeRepeating("themeMusic", 0, 30 );
 				
 				musicCheck = false;

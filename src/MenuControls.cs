@@ -18,17 +18,18 @@ public class MenuControls : MonoBehaviour {
         {
             GetComponent<AudioSource>().enabled = false;
             musicCheck = true;
+            CancelInvoke("themeMusic");
         }
         if (PlayerPrefs.GetString("MusicOn") == "True")
         {
             GetComponent<AudioSource>().enabled = true;
 
             // musicCheck stops a new InvokeRepeating from being added every frame; it is set again
-            // when music is switched off, so switching back on starts another repeat.
+            // when music is switched off, which also cancels the repeat, so switching back on starts
+            // the only one.
             if (musicCheck)
             {
-                // Starts now and repeats every 25 seconds; this does not stop when music is
-                // switched off.
+                // Starts now and repeats every 25 seconds until music is switched off.
                 InvokeRepeating("themeMusic", 0, 25);
                 musicCheck = false;
             }

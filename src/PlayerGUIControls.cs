@@ -14,7 +14,7 @@ public class PlayerGUIControls : MonoBehaviour {
     /// </summary>
     public Rect zoomRect = new Rect(0.74f * Screen.width, 0.85f * Screen.height, 0.1f * Screen.width, 0.15f * Screen.height);
     public Rect jumpRect;
-    private Rect pickRect;
+    public Rect pickRect;
     public GUISkin guiSkin;
     public PlayerWeapons playerWeaponsScript;
     public FPSPlayer fpsPlayerScript;

@@ -39,6 +39,11 @@ public class zombieDeath : MonoBehaviour
             PlayerPrefs.SetInt("totalGameCash", PlayerPrefs.GetInt("totalGameCash") + 10);
         }
         NumOfZombiesKilled = NumOfZombiesKilled + 1;
+        // The profile's lifetime totals.
+        PlayerPrefs.SetInt("TotalZombiesKill", PlayerPrefs.GetInt("TotalZombiesKill") + 1);
+        if(zombieHeadshot){
+            PlayerPrefs.SetInt("TotalHeadshots", PlayerPrefs.GetInt("TotalHeadshots") + 1);
+        }
         // This flag is static, so it clears attack state for all zombies.
         ZombiesAI.checkattack = false;
     }
