@@ -46,9 +46,10 @@ namespace Game.Tests
             return output.ToString().Substring(from);
         }
 
+        /// <summary>The object of that name, the one shown where several share it.</summary>
         public static GameObject Object(string name)
         {
-            return Host.Objects.First(o => o.name == name);
+            return Host.Objects.Where(o => o.name == name).OrderBy(o => !o.activeInHierarchy).First();
         }
 
         public static bool Shown(string name)
@@ -58,7 +59,7 @@ namespace Game.Tests
 
         public static string Text(string name)
         {
-            return Host.Objects.First(o => o.name == name && o.activeInHierarchy && o.GetComponent<Text>() != null).GetComponent<Text>().text;
+            return Object(name).GetComponent<Text>().text;
         }
 
         public void Dispose()
