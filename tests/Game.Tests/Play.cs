@@ -35,6 +35,13 @@ namespace Game.Tests
             Host.Start(null);
             Scenes.Register();
             Console.SetOut(output);
+            // A level is started from the menu, which saves the settings and the level it loads.
+            if (scene > 0)
+            {
+                PlayerPrefs.SetString("SoundOn", "True");
+                PlayerPrefs.SetString("MusicOn", "True");
+                PlayerPrefs.SetInt("currentGameLevel", scene);
+            }
             Host.Load(scene);
         }
 
@@ -60,6 +67,13 @@ namespace Game.Tests
         public static string Text(string name)
         {
             return Object(name).GetComponent<Text>().text;
+        }
+
+        /// <summary>Takes every zombie of the level out but the named ones.</summary>
+        public static void Only(params string[] zombies)
+        {
+            foreach (GameObject go in Host.Objects.Where(o => (o.GetComponent<ZombiesAI>() != null || o.GetComponent<ZombiesDogAI>() != null) && !zombies.Contains(o.name)))
+                go.SetActive(false);
         }
 
         public void Dispose()
