@@ -234,6 +234,10 @@ namespace Example
             GamePlayButtonsHandler h = gameplay.AddComponent<GamePlayButtonsHandler>();
             Transform hud = gameplay.transform;
 
+            // The joystick comes first, so a scripted walk's input has the last word in a frame.
+            GameObject stick = Obj("Joystick");
+            stick.AddComponent<Joystick>();
+            stick.AddComponent<joystickControls>();
             GameObject player = Obj("Player");
             player.tag = "Player";
             player.AddComponent<FPSRigidBodyWalker>();
@@ -264,9 +268,6 @@ namespace Example
             gui.jumpRect = new Rect(0.88f * Screen.width, 0.55f * Screen.height, 0.1f * Screen.width, 0.15f * Screen.height);
             gui.pickRect = new Rect(0.6f, 0.45f, 0.1f, 0.15f);
             controls.AddComponent<PickUpButtonStatic>();
-            GameObject stick = Obj("Joystick");
-            stick.AddComponent<Joystick>();
-            stick.AddComponent<joystickControls>();
 
             GameObject music = Obj("LevelMusic");
             music.AddComponent<AudioSource>();

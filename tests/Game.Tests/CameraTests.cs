@@ -1,0 +1,103 @@
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    public class CameraTests
+    {
+        static Transform Camera { get { return UnityEngine.Camera.main.transform; } }
+        static float Facing { get { return Camera.eulerAngles.y; } }
+
+        static void Kills(Play play, int count)
+        {
+            for (int i = 0; i < count; i++) play.Do("kill");
+        }
+
+        [Fact]
+        public void G13_LevelTwoTurnsWalksWestAndTurnsAfterTheFirstWave()
+        {
+            using (var play = new Play(2))
+            {
+                Kills(play, 8);
+                play.Do("wait 5.5");
+                Assert.Equal(270f, Facing, 0);
+                Assert.False(Camera.GetComponent<SmoothMouseLook>().enabled);
+                Assert.Equal(1, FPSRigidBodyWalker.inputY);
+                Assert.True(Camera.position.x < 0);
+                play.Do("wait 4");
+                Assert.InRange(Camera.position.x, -7.2f, -6.9f);
+                Assert.Equal(0, FPSRigidBodyWalker.inputY);
+                Assert.Equal(0f, Facing, 0);
+                Assert.True(Camera.GetComponent<SmoothMouseLook>().enabled);
+                Assert.True(Play.Shown("SecondWave"));
+                Assert.True(camRotateScript.firstPositionChanged);
+            }
+        }
+
+        [Fact]
+        public void G13_LevelFourWalksToPositionTwoAndThenThree()
+        {
+            using (var play = new Play(4))
+            {
+                Kills(play, 22);
+                play.Do("wait 8");
+                Assert.InRange(Camera.position.z, 10f, 10.2f);
+                Assert.Equal(90f, Facing, 0);
+                Assert.True(Play.Shown("SecondPositionWave"));
+                Assert.True(camRotateScript.L4P2Moved);
+
+                Kills(play, 10);
+                play.Do("wait 8");
+                Assert.InRange(Camera.position.z, 20f, 20.2f);
+                Assert.Equal(90f, Facing, 0);
+                Assert.True(Play.Shown("ThirdPositionWave"));
+                Assert.True(camRotateScript1.L4P3Moved);
+                Assert.False(camRotateScript.L4P2Moved);
+                Assert.Equal(0, FPSRigidBodyWalker.inputY);
+            }
+        }
+
+        [Fact]
+        public void G13_LevelFiveWalksThreeLegsForEachPart()
+        {
+            using (var play = new Play(5))
+            {
+                Kills(play, 21);
+                play.Do("wait 15");
+                Assert.InRange(Camera.position.x, 0f, 0.2f);
+                Assert.InRange(Camera.position.z, -8.2f, -8f);
+                Assert.True(Play.Shown("SecondPositionWave"));
+                Assert.True(L5CameraRotateScript.secondPosition);
+
+                Kills(play, 20);
+                play.Do("wait 15");
+                Assert.InRange(Camera.position.x, -0.2f, 0f);
+                Assert.InRange(Camera.position.z, 0f, 0.2f);
+                Assert.True(Play.Shown("ThirdPositionWave"));
+                Assert.True(L5CameraRotateScript.thirdPosition);
+                Assert.True(Camera.GetComponent<SmoothMouseLook>().enabled);
+            }
+        }
+
+        [Fact]
+        public void G13_TheIntroTurnsWalksAndTurnsBack()
+        {
+            using (var play = new Play(3))
+            {
+                play.Do("wait 1");
+                Assert.InRange(Facing, 10f, 45f);
+                Assert.Equal(Vector3.zero, Camera.position);
+                play.Do("wait 1");
+                Assert.Equal(1, FPSRigidBodyWalker.inputY);
+                play.Do("wait 8");
+                Assert.Equal(0, FPSRigidBodyWalker.inputY);
+                Vector3 stop = Camera.position;
+                Assert.True(stop.z > 1);
+                play.Do("wait 3");
+                Assert.Equal(stop, Camera.position);
+                Assert.True(Facing < 5f || Facing > 355f);
+                Assert.True(Camera.GetComponent<SmoothMouseLook>().enabled);
+            }
+        }
+    }
+}
