@@ -8,17 +8,12 @@ namespace Game.Tests
         static Transform Camera { get { return UnityEngine.Camera.main.transform; } }
         static float Facing { get { return Camera.eulerAngles.y; } }
 
-        static void Kills(Play play, int count)
-        {
-            for (int i = 0; i < count; i++) play.Do("kill");
-        }
-
         [Fact]
         public void G13_LevelTwoTurnsWalksWestAndTurnsAfterTheFirstWave()
         {
             using (var play = new Play(2))
             {
-                Kills(play, 8);
+                play.Do(Play.Times(8, "kill"));
                 play.Do("wait 5.5");
                 Assert.Equal(270f, Facing, 0);
                 Assert.False(Camera.GetComponent<SmoothMouseLook>().enabled);
@@ -39,14 +34,14 @@ namespace Game.Tests
         {
             using (var play = new Play(4))
             {
-                Kills(play, 22);
+                play.Do(Play.Times(22, "kill"));
                 play.Do("wait 8");
                 Assert.InRange(Camera.position.z, 10f, 10.2f);
                 Assert.Equal(90f, Facing, 0);
                 Assert.True(Play.Shown("SecondPositionWave"));
                 Assert.True(camRotateScript.L4P2Moved);
 
-                Kills(play, 10);
+                play.Do(Play.Times(10, "kill"));
                 play.Do("wait 8");
                 Assert.InRange(Camera.position.z, 20f, 20.2f);
                 Assert.Equal(90f, Facing, 0);
@@ -62,14 +57,14 @@ namespace Game.Tests
         {
             using (var play = new Play(5))
             {
-                Kills(play, 21);
+                play.Do(Play.Times(21, "kill"));
                 play.Do("wait 15");
                 Assert.InRange(Camera.position.x, 0f, 0.2f);
                 Assert.InRange(Camera.position.z, -8.2f, -8f);
                 Assert.True(Play.Shown("SecondPositionWave"));
                 Assert.True(L5CameraRotateScript.secondPosition);
 
-                Kills(play, 20);
+                play.Do(Play.Times(20, "kill"));
                 play.Do("wait 15");
                 Assert.InRange(Camera.position.x, -0.2f, 0f);
                 Assert.InRange(Camera.position.z, 0f, 0.2f);

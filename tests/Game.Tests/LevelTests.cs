@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Text.RegularExpressions;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -8,10 +7,6 @@ namespace Game.Tests
 {
     public class LevelTests
     {
-        static int Count(string output, string line) { return Regex.Matches(output, Regex.Escape(line)).Count; }
-
-        static string[] KillCommands(int count) { return Enumerable.Repeat("kill", count).ToArray(); }
-
         static float Health { get { return GamePlayButtonsHandler.playerHitValueCount; } }
 
         [Fact]
@@ -73,7 +68,7 @@ namespace Game.Tests
                 Assert.Equal("0", Play.Text("Waves"));
                 play.Do("kill", "kill", "wait 0.1");
                 Assert.Equal("1", Play.Text("Waves"));
-                play.Do(KillCommands(6));
+                play.Do(Play.Times(6, "kill"));
                 play.Do("wait 0.1");
                 Assert.Equal("2", Play.Text("Waves"));
             }
@@ -152,7 +147,7 @@ namespace Game.Tests
         {
             using (var play = new Play(1))
             {
-                play.Do(KillCommands(12));
+                play.Do(Play.Times(12, "kill"));
                 play.Do("wait 2.6");
                 Assert.True(Play.Shown("WellDone"));
                 play.Do("wait 3");
@@ -329,7 +324,7 @@ namespace Game.Tests
             using (var play = new Play(4))
             {
                 PlayerPrefs.SetInt("DummyCounter", 1);
-                play.Do(KillCommands(22));
+                play.Do(Play.Times(22, "kill"));
                 play.Do("click OnDummyClickBtn", "wait 0.1");
                 Assert.True(Play.Shown("DecoyP2"));
                 Assert.False(Play.Shown("Decoy"));
@@ -368,7 +363,7 @@ namespace Game.Tests
                 Assert.Contains("sound Scream2", output);
                 Assert.Contains("sound Alert", output);
                 Assert.Equal("ALERT", Play.Text("AlertText"));
-                Assert.Equal(1, Count(output, "sound LevelTheme"));
+                Assert.Equal(1, Play.Count(output, "sound LevelTheme"));
                 play.Do("wait 4");
                 Assert.Equal("", Play.Text("AlertText"));
             }
@@ -381,11 +376,11 @@ namespace Game.Tests
             using (var play = new Play(1))
             {
                 PlayerPrefs.SetString("MusicOn", "False");
-                Assert.Equal(0, Count(play.Do("wait 1"), "sound LevelTheme"));
+                Assert.Equal(0, Play.Count(play.Do("wait 1"), "sound LevelTheme"));
                 PlayerPrefs.SetString("MusicOn", "True");
-                Assert.Equal(1, Count(play.Do("wait 0.1"), "sound LevelTheme"));
-                play.Do(KillCommands(12));
-                Assert.Equal(0, Count(play.Do("wait 60"), "sound LevelTheme"));
+                Assert.Equal(1, Play.Count(play.Do("wait 0.1"), "sound LevelTheme"));
+                play.Do(Play.Times(12, "kill"));
+                Assert.Equal(0, Play.Count(play.Do("wait 60"), "sound LevelTheme"));
                 Assert.False(Play.Object("LevelMusic").GetComponent<AudioSource>().enabled);
             }
         }
@@ -407,7 +402,7 @@ namespace Game.Tests
                 Assert.Equal(1, walker.inputX);
                 Assert.Equal(-1, FPSRigidBodyWalker.inputY);
 
-                play.Do(KillCommands(12));
+                play.Do(Play.Times(12, "kill"));
                 play.Do("wait 6", "touch 1024 216");
                 Assert.False(weapons.switchGun);
                 Assert.False(walker.jumpButton);
@@ -445,7 +440,7 @@ namespace Game.Tests
         {
             using (var play = new Play(1))
             {
-                play.Do(KillCommands(12));
+                play.Do(Play.Times(12, "kill"));
                 play.Do("wait 1.6");
                 Assert.True(Play.Object("GamePlay").GetComponent<FadingBehaviour>().enabled);
                 Assert.InRange(GUI.color.a, 0.95f, 1f);

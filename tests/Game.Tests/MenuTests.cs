@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Text.RegularExpressions;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -8,8 +7,6 @@ namespace Game.Tests
 {
     public class MenuTests
     {
-        static int Count(string output, string line) { return Regex.Matches(output, Regex.Escape(line)).Count; }
-
         // The menu after the splash, for a player who has bought the pistol in the tutorial.
         static Play Menu(int cash = 0, int gold = 0)
         {
@@ -71,12 +68,12 @@ namespace Game.Tests
                 play.Do("click onMusicOnClick");
                 Assert.True(Play.Shown("MusicOffIcon"));
                 Assert.Equal("False", PlayerPrefs.GetString("MusicOn"));
-                Assert.Equal(0, Count(play.Do("wait 30"), "sound MenuTheme"));
+                Assert.Equal(0, Play.Count(play.Do("wait 30"), "sound MenuTheme"));
 
                 // Music on again plays the theme at once and then once every 25 s, not twice.
-                Assert.Equal(1, Count(play.Do("click onMusicOffClick"), "sound MenuTheme"));
+                Assert.Equal(1, Play.Count(play.Do("click onMusicOffClick"), "sound MenuTheme"));
                 Assert.Equal("True", PlayerPrefs.GetString("MusicOn"));
-                Assert.Equal(1, Count(play.Do("wait 25.5"), "sound MenuTheme"));
+                Assert.Equal(1, Play.Count(play.Do("wait 25.5"), "sound MenuTheme"));
 
                 play.Do("click onSoundOnClick");
                 Assert.True(Play.Shown("SoundOffIcon"));

@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using System.Text.RegularExpressions;
 using Example;
 using UnityEngine;
 using UnityEngine.UI;
@@ -51,6 +52,18 @@ namespace Game.Tests
             int from = output.GetStringBuilder().Length;
             foreach (string command in commands) Commands.Run(command);
             return output.ToString().Substring(from);
+        }
+
+        /// <summary>How many times the line was printed.</summary>
+        public static int Count(string output, string line)
+        {
+            return Regex.Matches(output, Regex.Escape(line)).Count;
+        }
+
+        /// <summary>The command given the number of times, as a player repeats a shot.</summary>
+        public static string[] Times(int count, string command)
+        {
+            return Enumerable.Repeat(command, count).ToArray();
         }
 
         /// <summary>The object of that name, the one shown where several share it.</summary>
