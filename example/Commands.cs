@@ -74,15 +74,32 @@ namespace Example
             {
                 string line = "  " + go.name;
                 Text text = go.GetComponent<Text>();
-                if (text != null && text.text != "") line += " \"" + text.text + "\"";
+                if (text != null && text.text != "") line += " \"" + text.text + "\"" + (text.color != Color.white ? " in " + text.color : "");
                 Slider slider = go.GetComponent<Slider>();
                 if (slider != null) line += " slider " + slider.value.ToString("0.00", CultureInfo.InvariantCulture);
-                if (go.tag == "MainCamera")
-                    line += " at " + go.transform.position + " facing " + go.transform.eulerAngles.y.ToString("0", CultureInfo.InvariantCulture);
+                Image image = go.GetComponent<Image>();
+                if (image != null && image.enabled && image.sprite != null) line += " image " + image.sprite.name;
+                ZombiesAI zombie = go.GetComponent<ZombiesAI>();
+                ZombiesDogAI dog = go.GetComponent<ZombiesDogAI>();
+                if ((zombie != null && zombie.isDeathZombie) || (dog != null && dog.isZombieDogDeath)) line += " dead";
+                Transform t = go.transform;
+                if (t.position.magnitude > 0.05f || go.tag == "MainCamera") line += " at " + t.position;
+                if (t.eulerAngles.magnitude > 0.5f) line += " rotation " + t.eulerAngles;
+                if ((t.localScale - Vector3.one).magnitude > 0.001f) line += " scale " + t.localScale.x.ToString("0.000", CultureInfo.InvariantCulture);
                 Console.WriteLine(line);
             }
             if (Application.loadedLevel > 0)
+            {
                 Console.WriteLine("health " + GamePlayButtonsHandler.playerHitValueCount.ToString("0.00", CultureInfo.InvariantCulture));
+                // What the controller asset would act on: the player's buttons and stick.
+                PlayerWeapons weapons = Find<PlayerWeapons>();
+                FPSRigidBodyWalker walker = Find<FPSRigidBodyWalker>();
+                Console.WriteLine("controls switch " + (weapons != null && weapons.switchGun) + ", zoom " + (Find<FPSPlayer>()?.zoomButton == true)
+                    + ", jump " + (walker != null && walker.jumpButton) + ", move " + (walker != null ? walker.inputX : 0) + " " + FPSRigidBodyWalker.inputY
+                    + ", guns " + string.Join(" ", Host.Objects.Where(o => o.GetComponent<WeaponBehavior>() is WeaponBehavior w && w.haveWeapon).Select(o => o.name)));
+                if (Find<FadingBehaviour>() is FadingBehaviour fade && fade.enabled)
+                    Console.WriteLine("fade over the screen, opacity " + GUI.color.a.ToString("0.00", CultureInfo.InvariantCulture));
+            }
             Console.WriteLine("prefs " + string.Join(" ", Host.Prefs.OrderBy(p => p.Key).Select(p => p.Key + "=" + p.Value)));
         }
     }
