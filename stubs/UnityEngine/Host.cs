@@ -89,7 +89,7 @@ namespace UnityEngine
                 else if (r.resume < 0) r.resume = Time.time;
             }
 
-            foreach (NavMeshAgent agent in objects.ToList().Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<NavMeshAgent>()).ToList())
+            foreach (NavMeshAgent agent in objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<NavMeshAgent>()).ToList())
                 agent.Step(Time.deltaTime);
 
             foreach (MonoBehaviour b in live)

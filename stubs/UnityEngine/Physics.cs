@@ -57,8 +57,9 @@ namespace UnityEngine
                 float along = Vector3.Dot(toCentre, ray.direction);
                 float missSquared = Vector3.Dot(toCentre, toCentre) - along * along;
                 if (missSquared > Collider.radius * Collider.radius) continue;
-                float distance = Math.Max(0f, along - (float)Math.Sqrt(Collider.radius * Collider.radius - missSquared));
-                if (along < -Collider.radius || distance >= best) continue;
+                bool inside = Vector3.Dot(toCentre, toCentre) <= Collider.radius * Collider.radius;
+                float distance = inside ? 0f : along - (float)Math.Sqrt(Collider.radius * Collider.radius - missSquared);
+                if ((!inside && along < 0) || distance >= best) continue;
                 best = distance;
                 hitInfo = new RaycastHit { collider = col, distance = distance };
             }
