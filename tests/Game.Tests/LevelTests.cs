@@ -271,6 +271,18 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void G7_EscapeDoesNotPauseOnceTheMissionIsOver()
+        {
+            using (var play = new Play(1))
+            {
+                play.Do(Play.Times(12, "kill"));
+                play.Do("wait 6", "escape");
+                Assert.False(GamePlayButtonsHandler.isPause);
+                Assert.False(Play.Shown("PauseDialog"));
+            }
+        }
+
+        [Fact]
         public void G8_PowerUpsShowTheirCountsAndWork()
         {
             using (var play = new Play(1))

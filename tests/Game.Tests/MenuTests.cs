@@ -103,10 +103,13 @@ namespace Game.Tests
         {
             using (var play = Menu())
             {
+                // The quit dialog pauses the menu music until it closes.
                 play.Do("escape");
                 Assert.True(Play.Shown("QuitScreen"));
+                Assert.Equal(0, Play.Count(play.Do("wait 25"), "sound MenuTheme"));
                 play.Do("escape");
                 Assert.False(Play.Shown("QuitScreen"));
+                Assert.Equal(1, Play.Count(play.Do("wait 25"), "sound MenuTheme"));
                 play.Do("escape", "click onQiutNoBtnClick");
                 Assert.False(Play.Shown("QuitScreen"));
                 Assert.True(Play.Shown("Title"));
