@@ -57,7 +57,7 @@ namespace Example
         {
             Text text = Label(name, parent);
             text.gameObject.AddComponent<Animator>();
-            GameObject image = Obj(name + "Image", text.transform);
+            GameObject image = Obj(name + "Icon", text.transform);
             image.AddComponent<Image>();
             ImageSelector selector = image.AddComponent<ImageSelector>();
             selector.ConfirmImg = confirm;
@@ -143,7 +143,7 @@ namespace Example
             spinner.skull = Obj("Skull", spinner.transform);
 
             // The mission screens, each with its start and close buttons.
-            h.MissionSlcScreens = Many("Mission", 5, root).Select((s, i) => { s.name = "Mission" + (i + 1) + "Screen"; return s; }).ToArray();
+            h.MissionSlcScreens = Enumerable.Range(1, 5).Select(i => Obj("Mission" + i + "Screen", root, false)).ToArray();
             h.startMission1Screen = h.MissionSlcScreens[0];
             h.startMission2Screen = h.MissionSlcScreens[1];
             h.crossBtnOfStartMission1 = Button("CloseButton", h.MissionSlcScreens[0].transform);

@@ -188,7 +188,7 @@ namespace Game.Tests
                 Assert.True(Play.Shown("BuyWeaponDialog4"));
                 play.Do("click OnBuyConfirmationWeaponsClick");
                 Assert.Equal("SUCCESSFULL", Play.Text("Result"));
-                Assert.Equal("Confirm", Play.Object("ResultImage").GetComponent<Image>().sprite.name);
+                Assert.Equal("Confirm", Play.Object("ResultIcon").GetComponent<Image>().sprite.name);
                 Assert.Equal(500, PlayerPrefs.GetInt("totalGameCash"));
                 Assert.Equal(1, PlayerPrefs.GetInt("equippedShotGun"));
                 Assert.False(Play.Shown("WeaponLock4"));
@@ -198,7 +198,7 @@ namespace Game.Tests
 
                 play.Do("click OnBuyWeaponscloseBtnClick", "click onAK47weaponbtnClick", "click OnBuyWeaponsBtnClick", "click OnBuyConfirmationWeaponsClick");
                 Assert.Equal("NOT ENOUGH CASH", Play.Text("Result"));
-                Assert.Equal("Warning", Play.Object("ResultImage").GetComponent<Image>().sprite.name);
+                Assert.Equal("Warning", Play.Object("ResultIcon").GetComponent<Image>().sprite.name);
                 Assert.Equal(0, PlayerPrefs.GetInt("equippedAK47"));
                 play.Do("click OnBuyWeaponscloseBtnClick");
                 Assert.False(Play.Shown("BuyWeaponDialog2"));
