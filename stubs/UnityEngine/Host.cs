@@ -28,14 +28,21 @@ namespace UnityEngine
         /// <summary>Starts the player: preferences kept in the named file, or in memory when null.</summary>
         public static void Start(string prefsFile)
         {
+            Clear();
+            pendingLevel = -1;
+            Errors.Clear();
+            PlayerPrefs.Use(prefsFile);
+        }
+
+        // Drops the scene's objects and everything they had pending.
+        static void Clear()
+        {
+            foreach (GameObject go in objects.ToList()) Discard(go);
             objects.Clear();
             invokes.Clear();
             routines.Clear();
             destroys.Clear();
-            pendingLevel = -1;
             pendingAsync = null;
-            Errors.Clear();
-            PlayerPrefs.Use(prefsFile);
         }
 
         public static void Register(int index, Action build) { builders[index] = build; }
@@ -45,12 +52,7 @@ namespace UnityEngine
 
         public static void Load(int index)
         {
-            foreach (GameObject go in objects.ToList()) Discard(go);
-            objects.Clear();
-            invokes.Clear();
-            routines.Clear();
-            destroys.Clear();
-            pendingAsync = null;
+            Clear();
             Application.loadedLevel = index;
             builders[index]();
             Console.WriteLine("level " + index + " loaded");
@@ -134,7 +136,13 @@ namespace UnityEngine
             go.transform.parent = null;
         }
 
-        internal static void DestroyLater(Object obj, float delay) { destroys.Add(new KeyValuePair<Object, float>(obj, Time.time + delay)); }
+        // A later request for an object already due to go adds nothing (scripts repeat it every frame).
+        internal static void DestroyLater(Object obj, float delay)
+        {
+            float due = Time.time + delay;
+            if (!destroys.Any(d => ReferenceEquals(d.Key, obj) && d.Value <= due))
+                destroys.Add(new KeyValuePair<Object, float>(obj, due));
+        }
 
         internal static void Schedule(MonoBehaviour owner, string method, float delay, float repeat)
         {
