@@ -273,7 +273,7 @@ public class ZombiesAI : MonoBehaviour
                                             FriendStatue.transform.localScale -= new Vector3(0.001f, 0f, 0f);
                                         }
                                     }
-                                    else {
+                                    else if (!FrndDeath) {
                                         GamePlayButtonsHandler.zombieKilledPlayer = true;
                                         FrndDeath = true;
                                     }
@@ -305,7 +305,7 @@ public class ZombiesAI : MonoBehaviour
                                             FriendStatue.transform.localScale -= new Vector3(0.005f, 0f, 0f);
                                         }
                                     }
-                                    else {
+                                    else if (!FrndDeath) {
                                         GamePlayButtonsHandler.zombieKilledPlayer = true;
                                         FrndDeath = true;
                                     }
@@ -360,8 +360,7 @@ public class ZombiesAI : MonoBehaviour
     }
     void playerJerk()
     {
-        // FPSPlayer is created with new instead of being found in the scene.
-        FPSPlayer pf = new FPSPlayer();
+        FPSPlayer pf = GameObject.FindWithTag("Player").GetComponent<FPSPlayer>();
         pf.ApplyDamage(5f);
         if (isPlayerJerk)
         {

@@ -16,6 +16,7 @@ namespace Game.Tests
             {
                 Play.Only("FirstWaveZombie0");
                 Transform zombie = Play.Object("FirstWaveZombie0").transform, camera = Camera.main.transform;
+                FPSPlayer player = Play.Object("Player").GetComponent<FPSPlayer>();
                 play.Do("wait 12");
                 Assert.Equal(100, Health);
                 Assert.True(Vector3.Distance(zombie.position, camera.position) > 5);
@@ -27,6 +28,9 @@ namespace Game.Tests
                 Assert.Contains("sound ZombieAttack from FirstWaveZombie0", output);
                 Assert.Contains("player jerk", output);
                 Assert.Contains("sound PlayerPain from FirstWaveZombie0", output);
+                Assert.Equal(95, player.hitPoints);
+                play.Do("wait 1.6");
+                Assert.Equal(90, player.hitPoints);
             }
         }
 
@@ -139,6 +143,8 @@ namespace Game.Tests
                 Assert.False(Play.Shown("MissionFailedDialog"));
                 play.Do("wait 1.6");
                 Assert.True(Play.Shown("MissionFailedDialog"));
+                play.Do("wait 2");
+                Assert.Equal(1, PlayerPrefs.GetInt("TotalPlayerKill"));
             }
         }
 
