@@ -23,9 +23,9 @@ namespace Example
                     return;
                 case "click": Click(words[1]); break;
                 case "escape": Host.Key(KeyCode.Escape); break;
-                case "touch": Host.Touch(Number(words[1]), Number(words[2])); break;
+                case "touch": Tap(Number(words[1]), Number(words[2])); break;
                 case "mouse": Host.Mouse(Number(words[1]), Number(words[2])); break;
-                case "joystick": Find<Joystick>().position = new Vector2(Number(words[1]), Number(words[2])); break;
+                case "joystick": Hold(Number(words[1]), Number(words[2])); break;
                 case "kill": Kill(words.Contains("headshot"), words.Contains("mega")); break;
                 case "show": Show(); return;
                 default: Console.WriteLine("unknown command: " + words[0]); return;
@@ -47,6 +47,21 @@ namespace Example
             MethodInfo method = target == null ? null : target.GetType().GetMethod(handler, Type.EmptyTypes);
             if (method == null) { Console.WriteLine("no button " + handler); return; }
             method.Invoke(target, null);
+        }
+
+        // A tap: the finger touches down in one frame and lifts in the next.
+        static void Tap(float x, float y)
+        {
+            Host.Touch(x, y);
+            Host.Frame(FrameTime);
+            Host.Touch(x, y, TouchPhase.Ended);
+        }
+
+        static void Hold(float x, float y)
+        {
+            Joystick stick = Find<Joystick>();
+            if (stick == null) { Console.WriteLine("no joystick shown"); return; }
+            stick.position = new Vector2(x, y);
         }
 
         // What a shot does: the nearest live zombie or dog is marked dead.
@@ -77,6 +92,7 @@ namespace Example
                 if (text != null && text.text != "") line += " \"" + text.text + "\"" + (text.color != Color.white ? " in " + text.color : "");
                 Slider slider = go.GetComponent<Slider>();
                 if (slider != null) line += " slider " + slider.value.ToString("0.00", CultureInfo.InvariantCulture);
+                if (go.GetComponent<Button>() is Button button && !button.interactable) line += " locked";
                 Image image = go.GetComponent<Image>();
                 if (image != null && image.enabled && image.sprite != null) line += " image " + image.sprite.name;
                 ZombiesAI zombie = go.GetComponent<ZombiesAI>();

@@ -200,6 +200,7 @@ namespace Example
 
             // Equip: the weapon locks and the power-ups bought in the shop.
             h.EquipedItems = Many("EquipLock", 7, equip, true);
+            h.EquipedItems[0].SetActive(false);
             h.EquipHealthBarSlider = LevelBar(equip);
             h.equipCurrentLevel = LevelText(equip);
             EquipSceneLockUnlockScript locks = h.EquipScreen.AddComponent<EquipSceneLockUnlockScript>();
@@ -305,7 +306,7 @@ namespace Example
             h.civilianDeathMessage = Obj("CivilianDiedMessage", hud, false);
             h.TimeUpMessage = Obj("TimeUpMessage", hud, false);
             h.gameplayObjects = new[] { Obj("Crosshair", hud), stick };
-            h.currentWeapons = new[] { "MP5", "AK47", "ShotGun", "M1911", "Katana", "Sniper" }.Select(n => Obj(n + "Icon", hud, n == "M1911")).ToArray();
+            h.currentWeapons = new[] { "Sniper", "AK47", "ShotGun", "M1911", "Katana", "MP5" }.Select(n => Obj(n + "Icon", hud, n == "M1911")).ToArray();
             h.GunChangerBtn = Button("GunChanger", h.GUIBtns.transform);
             h.GoldPurchasedItemsBtns = new[] { "Medikit", "TimeSlow", "Decoy", "Scope" }.Select(n => Button(n + "Button", h.GUIBtns.transform, false)).ToArray();
             h.GoldPurchasedItemsCountText = h.GoldPurchasedItemsBtns.Select(b => Label("Count", b.transform)).ToArray();

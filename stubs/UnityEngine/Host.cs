@@ -58,7 +58,7 @@ namespace UnityEngine
             Console.WriteLine("level " + index + " loaded");
         }
 
-        public static void Touch(float x, float y) { Input.touchList.Add(new Touch { position = new Vector2(x, y), phase = TouchPhase.Began, fingerId = Input.touchList.Count }); }
+        public static void Touch(float x, float y, TouchPhase phase = TouchPhase.Began) { Input.touchList.Add(new Touch { position = new Vector2(x, y), phase = phase, fingerId = Input.touchList.Count }); }
         public static void Mouse(float x, float y) { Input.mousePosition = new Vector3(x, y, 0); Input.mouseDown = true; }
         public static void Key(KeyCode key) { Input.keyDown = key; }
 

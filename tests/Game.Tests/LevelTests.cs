@@ -352,14 +352,15 @@ namespace Game.Tests
         [Fact]
         public void G9_TheHudShowsWeaponReloadAlertScreamsAndMusic()
         {
-            using (var play = new Play(1))
+            using (var play = new Play(2))
             {
                 Play.Object("Zombies").SetActive(false);
-                PlayerPrefs.SetInt("currentweapon", 5);
+                // Mission 2 starts with the MP5, the only gun bought beside the pistol.
+                PlayerPrefs.SetInt("currentweapon", 4);
                 PlayerPrefs.SetInt("equippedMP5", 1);
                 string output = play.Do("wait 0.1");
                 Assert.Contains("sound LevelTheme", output);
-                Assert.True(Play.Shown("AK47Icon"));
+                Assert.True(Play.Shown("MP5Icon"));
                 Assert.False(Play.Shown("M1911Icon"));
                 Assert.True(Play.Shown("GunChanger"));
 
@@ -410,20 +411,30 @@ namespace Game.Tests
             {
                 PlayerWeapons weapons = Play.Object("Weapons").GetComponent<PlayerWeapons>();
                 FPSRigidBodyWalker walker = Play.Object("Player").GetComponent<FPSRigidBodyWalker>();
-                play.Do("touch 1024 216");
+                FPSPlayer player = Play.Object("Player").GetComponent<FPSPlayer>();
+                // Fingers held down on the switch, zoom and jump areas.
+                Host.Touch(1024, 216);
+                play.Do("wait 0.1");
                 Assert.False(weapons.switchGun);
                 PlayerPrefs.SetInt("equippedAK47", 1);
-                play.Do("touch 1024 216", "touch 1011 72", "touch 1190 270", "joystick 1 -1");
+                Host.Touch(1024, 216);
+                Host.Touch(1011, 72);
+                Host.Touch(1190, 270);
+                play.Do("joystick 1 -1");
                 Assert.True(weapons.switchGun);
-                Assert.True(Play.Object("Player").GetComponent<FPSPlayer>().zoomButton);
+                Assert.True(player.zoomButton);
                 Assert.True(walker.jumpButton);
                 Assert.Equal(1, walker.inputX);
                 Assert.Equal(-1, FPSRigidBodyWalker.inputY);
+                // A tap lifts its finger: zoom and jump are off again.
+                play.Do("touch 1011 72", "touch 1190 270");
+                Assert.False(player.zoomButton);
+                Assert.False(walker.jumpButton);
+                Assert.True(weapons.switchGun);
 
                 play.Do(Play.Times(12, "kill"));
-                play.Do("wait 6", "touch 1024 216");
+                play.Do("wait 6");
                 Assert.False(weapons.switchGun);
-                Assert.False(walker.jumpButton);
             }
         }
 

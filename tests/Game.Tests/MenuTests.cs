@@ -247,6 +247,7 @@ namespace Game.Tests
                 Assert.Equal("2", Play.Text("MedikitCount"));
                 Assert.False(Play.Shown("ScopeLock"));
                 Assert.True(Play.Shown("DecoyLock"));
+                Assert.False(Play.Shown("EquipLock0"));
                 Assert.False(Play.Shown("EquipLock2"));
                 Assert.True(Play.Shown("EquipLock3"));
             }
