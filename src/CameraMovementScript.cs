@@ -21,7 +21,7 @@ public class CameraMovementScript : MonoBehaviour {
 
 		FPSRigidBodyWalker.inputY=1;
 		// stoptransform is queued again on every moving frame. The first call, 0.8 s after the
-		// move starts, ends it. The speed is 5 units per second forward.
+		// move starts, ends it and cancels the rest. The speed is 5 units per second forward.
 		Invoke ("stoptransform", 0.8f);
 		}
 	
@@ -30,6 +30,7 @@ public class CameraMovementScript : MonoBehaviour {
 	void stoptransform()
 	{
 		istransform = false;
+		CancelInvoke("stoptransform");
 		FPSRigidBodyWalker.inputY = 0;
 	}
 }

@@ -12,6 +12,7 @@ public class CameraRotateScript : MonoBehaviour {
 	void Start () {
 
 		isRotate = true;
+		CameraMovementScript.istransform = true;
 
 
 	}
@@ -29,7 +30,7 @@ public class CameraRotateScript : MonoBehaviour {
 				transform.rotation = Quaternion.Slerp (transform.rotation, Quaternion.LookRotation(targetPt.position - transform.position), Time.deltaTime * 1f);
 				transform.eulerAngles=new Vector3(0,transform.eulerAngles.y,0);
 				// This call is queued every frame while isRotate is true. The first one, 1.5 s
-				// later, ends this turn and starts CameraMovementScript.
+				// later, ends this turn, cancels the rest and starts CameraMovementScript.
 				Invoke ("rotationcamera", 1.5f);
 			}
 		// This branch runs once after the forward move ends. It disables the mover and begins the
@@ -46,8 +47,9 @@ public class CameraRotateScript : MonoBehaviour {
 			transform.rotation = Quaternion.Slerp (transform.rotation, Quaternion.LookRotation(targetPt2.position - transform.position), Time.deltaTime * 1f);
 			transform.eulerAngles=new Vector3(0,transform.eulerAngles.y,0);
 
-			// SmoothMouseLookOn sets issecondrotation back to true. That ends this turn and
-			// restores mouse look with zeroed angles.
+			// SmoothMouseLookOn sets issecondrotation back to true. That ends this turn, cancels
+			// the later calls and the pending stoptransformation, and restores mouse look with
+			// zeroed angles.
 			Invoke ("SmoothMouseLookOn",0.85f);
 		}
 			
@@ -55,6 +57,7 @@ public class CameraRotateScript : MonoBehaviour {
 	void rotationcamera()
 	{
 		isRotate = false;
+		CancelInvoke("rotationcamera");
 		camscp.enabled=true;
 		CameraMovementScript.istransform = true;
 	}
@@ -68,6 +71,8 @@ public class CameraRotateScript : MonoBehaviour {
 	void SmoothMouseLookOn()
 	{
 	    issecondrotation = true;
+		CancelInvoke("SmoothMouseLookOn");
+		CancelInvoke("stoptransformation");
 			gameObject.GetComponent<SmoothMouseLook> ().enabled = true;
 		    SmoothMouseLook.rotationX = 0F;
 			SmoothMouseLook.rotationY = 0F;

@@ -38,6 +38,7 @@ public class FadingBehaviour : MonoBehaviour {
          GUI.DrawTexture(
            new Rect(0, 0, Screen.width, Screen.height),
            texture);
+        Destroy(texture);
     }
 
     /// <summary>

@@ -20,8 +20,8 @@ public class L5CameraMoveScript : MonoBehaviour {
 	public Transform P3M3;
 	
 	/// <summary>
-	/// Static, so the rotate script can start each leg; only isMove1 is reset in Start, the rest
-	/// keep their values across level loads.
+	/// Static, so the rotate script can start each leg; all are reset in Start, so none carries
+	/// over to a new level load.
 	/// </summary>
 	public static bool isMove1 = false;
 	public static bool isMove2 = false;
@@ -40,6 +40,7 @@ public class L5CameraMoveScript : MonoBehaviour {
 	{
 		
 		isMove1 = false;
+		isMove2 = isMove3 = isMove4P2 = isMove5P2 = isMove6P2 = isMove7P3 = isMove8P3 = false;
 		
 	}
 	

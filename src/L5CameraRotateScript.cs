@@ -67,6 +67,7 @@ public class L5CameraRotateScript : MonoBehaviour
 		isRotateFirst = false;
 		
 		Rotation1Done = false;
+		Rotation2Done = isRotateSecond = isRotate3rd = isRotate4th = isRotate5th = isRotate6th = isRotate7th = isRotate8th = isRotate9th = false;
 		
 		P2L5Moved = false;
 		P3L5Moved = false;

@@ -453,7 +453,7 @@ public class MenuButtonsHandler : MonoBehaviour
 				shopDummyBuyBtn.GetComponent<Button> ().interactable = true;
 				lastHandDemo.SetActive(false);
 				lastClickHereDemo.SetActive(false);
-			} else {
+			} else if (PlayerPrefs.GetInt ("isbackfromsecondmission") != 6) {
 				demoHands[32].SetActive(false);
 				demoHands[33].SetActive(false);
 			}

@@ -5,9 +5,9 @@ public class RotateMoveBgMission : MonoBehaviour {
     public GameObject skull;
 	// Use this for initialization
 	void Start () {
-        // scaleIn runs at 0, 0.45, 0.9... and scaleOut at 0.45, 1.35, 2.25...; at 0.45 both run
-        // and the order is not fixed.
-        InvokeRepeating("scaleIn", 0, 0.45f);
+        // scaleIn runs at 0, 0.9, 1.8... and scaleOut at 0.45, 1.35, 2.25..., so the skull
+        // shrinks and grows in turn.
+        InvokeRepeating("scaleIn", 0, 0.9f);
         InvokeRepeating("scaleOut", 0.45f, 0.9f);
 	}
 	

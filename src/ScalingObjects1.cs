@@ -4,9 +4,9 @@ public class ScalingObjects1 : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-        // Same timing as RotateMoveBgMission: shrinks every 0.45 seconds and grows every 0.9
-        // seconds starting at 0.45, so the size shifts unevenly.
-        InvokeRepeating("scaleIn", 0, 0.45f);
+        // Same timing as RotateMoveBgMission: shrinks every 0.9 seconds from 0 and grows every
+        // 0.9 seconds from 0.45, so the size pulses evenly.
+        InvokeRepeating("scaleIn", 0, 0.9f);
         InvokeRepeating("scaleOut", 0.45f, 0.9f);
 	}
 	

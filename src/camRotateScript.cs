@@ -21,6 +21,7 @@ public class camRotateScript : MonoBehaviour {
 		isRotateFirst = false;
 		firstPositionChanged = false;
 		L4P2Moved = false;
+		isRotateSecond = false;
 	}
 	
 	// Update is called once per frame

@@ -20,6 +20,7 @@ public class camRotateScript1: MonoBehaviour {
 		isRotateFirst = false;
 		firstPositionChanged1 = false;
         L4P3Moved = false;
+		isRotateSecond1 = false;
 	}
 	
 	// Update is called once per frame

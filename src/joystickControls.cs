@@ -33,10 +33,10 @@ public class joystickControls : MonoBehaviour {
 		//js.position is the position of the joystick,  (0,0) when at rest, 
 		//               (1,0) at full right, (0,-1) at full nadir, and so on
 		
-		player.inputX = (int)js.position.x;
-		// As with inputX, the int cast truncates toward zero. Only a fully deflected axis gives 1
-		// or -1, so 0.9 gives 0. inputY is static and is shared by all walkers.
-		FPSRigidBodyWalker.inputY = (int)js.position.y;
+		player.inputX = Mathf.RoundToInt(js.position.x);
+		// As with inputX, the axis is rounded to the nearest whole step, so a stick pushed past
+		// halfway, or held diagonally, still moves. inputY is static and is shared by all walkers.
+		FPSRigidBodyWalker.inputY = Mathf.RoundToInt(js.position.y);
 		
 	}
 }

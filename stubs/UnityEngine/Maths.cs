@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine (UnityEngine): vectors, rotations, colours, rectangles and random numbers.
+// Stand-in for the Unity engine (UnityEngine): vectors, rotations, colours, rectangles, rounding and random numbers.
 using System;
 
 namespace UnityEngine
@@ -153,6 +153,11 @@ namespace UnityEngine
         public float x, y, width, height;
         public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
         public bool Contains(Vector2 point) { return point.x >= x && point.x < x + width && point.y >= y && point.y < y + height; }
+    }
+
+    public static class Mathf
+    {
+        public static int RoundToInt(float f) { return (int)Math.Round(f); }
     }
 
     public static class Random

@@ -75,6 +75,46 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void G13_ARestartMidWayStartsTheCameraMovesAfresh()
+        {
+            using (var play = new Play(5))
+            {
+                // Restarted while turning, then while walking.
+                foreach (string wait in new[] { "wait 6.2", "wait 7" })
+                {
+                    play.Do(Play.Times(21, "kill"));
+                    play.Do(wait, "click onGamePauseBtnClick", "click onGamePauseRestartBtnClick", "wait 3");
+                    Assert.Equal(Vector3.zero, Camera.position);
+                }
+            }
+            using (var play = new Play(2))
+            {
+                play.Do(Play.Times(8, "kill"));
+                play.Do("wait 7.8", "click onGamePauseBtnClick", "click onGamePauseRestartBtnClick");
+                play.Do(Play.Times(8, "kill"));
+                play.Do("wait 9.5");
+                Assert.InRange(Camera.position.x, -7.2f, -6.9f);
+                Assert.Equal(0f, Camera.position.z, 1);
+                Assert.Equal(0f, Facing, 0);
+            }
+            using (var play = new Play(4))
+            {
+                play.Do(Play.Times(22, "kill"));
+                play.Do("wait 8");
+                play.Do(Play.Times(10, "kill"));
+                play.Do("wait 7.2", "click onGamePauseBtnClick", "click onGamePauseRestartBtnClick", "wait 3");
+                Assert.Equal(0f, Facing, 0);
+            }
+            using (var play = new Play(3))
+            {
+                play.Do("wait 2.6");
+                Vector3 stop = Camera.position;
+                play.Do("click onGamePauseBtnClick", "click onGamePauseRestartBtnClick", "wait 4");
+                Assert.True(Vector3.Distance(stop, Camera.position) < 0.05f);
+            }
+        }
+
+        [Fact]
         public void G13_TheIntroTurnsWalksAndTurnsBack()
         {
             using (var play = new Play(3))
@@ -84,14 +124,20 @@ namespace Game.Tests
                 Assert.Equal(Vector3.zero, Camera.position);
                 play.Do("wait 1");
                 Assert.Equal(1, FPSRigidBodyWalker.inputY);
-                play.Do("wait 8");
+                play.Do("wait 0.7");
                 Assert.Equal(0, FPSRigidBodyWalker.inputY);
+                Assert.False(Camera.GetComponent<CameraMovementScript>().enabled);
+                play.Do("wait 0.8");
                 Vector3 stop = Camera.position;
+                float facing = Facing;
                 Assert.True(stop.z > 1);
-                play.Do("wait 3");
-                Assert.Equal(stop, Camera.position);
-                Assert.True(Facing < 5f || Facing > 355f);
                 Assert.True(Camera.GetComponent<SmoothMouseLook>().enabled);
+                // Once mouse look is handed back, the player's look stays his, and the turn is over.
+                SmoothMouseLook.rotationX = 30f;
+                play.Do("wait 3");
+                Assert.Equal(30f, SmoothMouseLook.rotationX);
+                Assert.Equal(stop, Camera.position);
+                Assert.Equal(facing, Facing);
             }
         }
     }

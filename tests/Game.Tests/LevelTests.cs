@@ -420,7 +420,8 @@ namespace Game.Tests
                 Host.Touch(1024, 216);
                 Host.Touch(1011, 72);
                 Host.Touch(1190, 270);
-                play.Do("joystick 1 -1");
+                // A stick pushed diagonally, short of the rim, still walks.
+                play.Do("joystick 0.7 -0.7");
                 Assert.True(weapons.switchGun);
                 Assert.True(player.zoomButton);
                 Assert.True(walker.jumpButton);

@@ -174,6 +174,9 @@ namespace Game.Tests
                 play.Do("click onShopItemsCrossClick");
                 Assert.True(Play.Shown("LastHand"));
                 Assert.True(Play.Shown("LastClickHere"));
+                Assert.True(Play.Shown("TutorialHand32"));
+                play.Do("click onBackClick");
+                Assert.False(Play.Shown("TutorialHand32"));
             }
         }
 
