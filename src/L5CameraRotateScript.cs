@@ -43,12 +43,13 @@ public class L5CameraRotateScript : MonoBehaviour
 	/// Shared guard so each step schedules its Invoke only once; every Invoke target clears it for
 	/// the next step.
 	/// </summary>
-	private bool flag = false;
+	private bool isStepScheduled = false;
 	/// <summary>
-	/// flag2 and flag3 make each kill threshold fire once per scene load.
+	/// isPartOneScheduled and isPartTwoScheduled make each kill threshold fire once per scene
+	/// load.
 	/// </summary>
-	private bool flag2 = false;
-	private bool flag3 = false;
+	private bool isPartOneScheduled = false;
+	private bool isPartTwoScheduled = false;
 	
 	public GameObject p2ZombiesActivate;
 	public GameObject p3ZombiesActivate;
@@ -78,16 +79,16 @@ public class L5CameraRotateScript : MonoBehaviour
 	void Update () 
 	{
 		// Over 20 kills starts part one after 2 seconds; over 40 starts part two. Since the first
-		// branch wins while flag2 is false, part two needs a later frame.
-		if(zombieDeath.NumOfZombiesKilled > 20 && !flag2 && Application.loadedLevel == 5)
+		// branch wins while isPartOneScheduled is false, part two needs a later frame.
+		if(zombieDeath.NumOfZombiesKilled > 20 && !isPartOneScheduled && Application.loadedLevel == 5)
 		{
-			flag2 = true;
+			isPartOneScheduled = true;
 			Invoke("isRotateFirstTrue",2);
 			P2L5Moved = true;
 		}
-		else if(zombieDeath.NumOfZombiesKilled > 40 && !flag3 && Application.loadedLevel == 5)
+		else if(zombieDeath.NumOfZombiesKilled > 40 && !isPartTwoScheduled && Application.loadedLevel == 5)
 		{
-			flag3 = true;
+			isPartTwoScheduled = true;
 			
 			P2L5Moved = false;
 			P3L5Moved = true;
@@ -104,9 +105,9 @@ public class L5CameraRotateScript : MonoBehaviour
 			transform.rotation = Quaternion.Slerp (transform.rotation , Quaternion.LookRotation(P1M1.transform.position-transform.position) , Time.deltaTime * 5);
 			transform.eulerAngles = new Vector3 (0 , transform.eulerAngles.y , 0);
 			
-			if(!flag)
+			if(!isStepScheduled)
 			{
-				flag = true;
+				isStepScheduled = true;
 				GetComponent<SmoothMouseLook>().enabled = false;
 				// Mouse look is disabled so it doesn't fight the scripted turn; 0.8 seconds is the
 				// time allowed for the turn before walking.
@@ -119,9 +120,9 @@ public class L5CameraRotateScript : MonoBehaviour
 			transform.rotation = Quaternion.Slerp (transform.rotation , Quaternion.LookRotation(P1M2.position-transform.position) , Time.deltaTime * 5);
 			transform.eulerAngles = new Vector3 (0 , transform.eulerAngles.y , 0);
 			
-			if(!flag)
+			if(!isStepScheduled)
 			{
-				flag = true;
+				isStepScheduled = true;
 				GetComponent<SmoothMouseLook>().enabled = false;
 				Invoke("waitForMove2",0.8f);
 			}
@@ -131,18 +132,18 @@ public class L5CameraRotateScript : MonoBehaviour
 			transform.rotation = Quaternion.Slerp (transform.rotation , Quaternion.LookRotation(P1M3.position-transform.position) , Time.deltaTime * 5);
 			transform.eulerAngles = new Vector3 (0 , transform.eulerAngles.y , 0);
 			
-			if(!flag)
+			if(!isStepScheduled)
 			{
-				flag = true;
+				isStepScheduled = true;
 				GetComponent<SmoothMouseLook>().enabled = false;
 				Invoke("waitForMove3",0.8f);
 			}
 		}
 		else if(Rotation1Done) //M_3
 		{
-			if(!flag)
+			if(!isStepScheduled)
 			{
-				flag = true;
+				isStepScheduled = true;
 				// Rotation1Done is raised by the end of isMove3, so this only makes sure that leg
 				// stays stopped before the 1.2 second pause.
 				L5CameraMoveScript.isMove3 = false;	
@@ -155,9 +156,9 @@ public class L5CameraRotateScript : MonoBehaviour
 			transform.rotation = Quaternion.Slerp (transform.rotation , Quaternion.LookRotation(P2M1.position-transform.position) , Time.deltaTime * 5);
 			transform.eulerAngles = new Vector3 (0 , transform.eulerAngles.y , 0);
 			
-			if(!flag)
+			if(!isStepScheduled)
 			{
-				flag = true;
+				isStepScheduled = true;
 				GetComponent<SmoothMouseLook>().enabled = false;
 				Invoke("waitForMove4P2",0.8f);
 			}
@@ -167,9 +168,9 @@ public class L5CameraRotateScript : MonoBehaviour
 			transform.rotation = Quaternion.Slerp (transform.rotation , Quaternion.LookRotation(P2M2.position-transform.position) , Time.deltaTime * 5);
 			transform.eulerAngles = new Vector3 (0 , transform.eulerAngles.y , 0);
 			
-			if(!flag)
+			if(!isStepScheduled)
 			{
-				flag = true;
+				isStepScheduled = true;
 				GetComponent<SmoothMouseLook>().enabled = false;
 				Invoke("waitForMove5P2",0.8f);
 			}
@@ -179,9 +180,9 @@ public class L5CameraRotateScript : MonoBehaviour
 			transform.rotation = Quaternion.Slerp (transform.rotation , Quaternion.LookRotation(P2M3.position-transform.position) , Time.deltaTime * 5);
 			transform.eulerAngles = new Vector3 (0 , transform.eulerAngles.y , 0);
 			
-			if(!flag)
+			if(!isStepScheduled)
 			{
-				flag = true;
+				isStepScheduled = true;
 				GetComponent<SmoothMouseLook>().enabled = false;
 				Invoke("waitForMove6P2",0.8f);
 			}
@@ -193,9 +194,9 @@ public class L5CameraRotateScript : MonoBehaviour
 			transform.rotation = Quaternion.Slerp (transform.rotation , Quaternion.LookRotation(P3M1.position-transform.position) , Time.deltaTime * 5);
 			transform.eulerAngles = new Vector3 (0 , transform.eulerAngles.y , 0);
 			
-			if(!flag)
+			if(!isStepScheduled)
 			{
-				flag = true;
+				isStepScheduled = true;
 				GetComponent<SmoothMouseLook>().enabled = false;
 				Invoke("waitForMove7P3",0.8f);
 			}
@@ -205,9 +206,9 @@ public class L5CameraRotateScript : MonoBehaviour
 			transform.rotation = Quaternion.Slerp (transform.rotation , Quaternion.LookRotation(P3M2.position-transform.position) , Time.deltaTime * 5);
 			transform.eulerAngles = new Vector3 (0 , transform.eulerAngles.y , 0);
 			
-			if(!flag)
+			if(!isStepScheduled)
 			{
-				flag = true;
+				isStepScheduled = true;
 				GetComponent<SmoothMouseLook>().enabled = false;
 				Invoke("waitForMove8P3",0.8f);
 			}
@@ -217,9 +218,9 @@ public class L5CameraRotateScript : MonoBehaviour
 			transform.rotation = Quaternion.Slerp (transform.rotation , Quaternion.LookRotation(P3M3.position-transform.position) , Time.deltaTime * 5);
 			transform.eulerAngles = new Vector3 (0 , transform.eulerAngles.y , 0);
 			
-			if(!flag)
+			if(!isStepScheduled)
 			{
-				flag = true;
+				isStepScheduled = true;
 				GetComponent<SmoothMouseLook>().enabled = false;
 				Invoke("waitForEndRotation3",1.2f);
 			}
@@ -228,10 +229,10 @@ public class L5CameraRotateScript : MonoBehaviour
 		//PART3 END
 		
 		
-		else if(Rotation2Done && !flag)   //M_3  endRotationPart2(center)
+		else if(Rotation2Done && !isStepScheduled)   //M_3  endRotationPart2(center)
 		{
 
-			flag = true;
+			isStepScheduled = true;
 			Invoke("waitForEndRotation2",1.2f);
 			
 			
@@ -265,67 +266,68 @@ public class L5CameraRotateScript : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Each waitFor callback ends the current turn, frees flag and starts the matching walk leg.
+	/// Each waitFor callback ends the current turn, frees isStepScheduled and starts the matching
+	/// walk leg.
 	/// </summary>
 	void waitForMove1()
 	{
 		isRotateFirst = false;
-		flag = false;
+		isStepScheduled = false;
 		L5CameraMoveScript.isMove1 = true;
 	}
 	
 	void waitForMove2()
 	{
 		isRotateSecond = false;
-		flag = false;
+		isStepScheduled = false;
 		L5CameraMoveScript.isMove2 = true;
 	}
 	
 	void waitForMove3()
 	{
 		isRotate3rd = false;
-		flag = false;
+		isStepScheduled = false;
 		L5CameraMoveScript.isMove3 = true;
 	}
 	
 	void waitForMove4P2()
 	{
 		isRotate4th = false;
-		flag = false;
+		isStepScheduled = false;
 		L5CameraMoveScript.isMove4P2 = true;
 	}
 	
 	void waitForMove5P2()
 	{
 		isRotate5th = false;
-		flag = false;
+		isStepScheduled = false;
 		L5CameraMoveScript.isMove5P2 = true;
 	}
 	
 	void waitForMove6P2()
 	{
 		isRotate6th = false;
-		flag = false;
+		isStepScheduled = false;
 		L5CameraMoveScript.isMove6P2 = true;
 	}
 	void waitForMove7P3()
 	{
 		isRotate7th = false;
-		flag = false;
+		isStepScheduled = false;
 		L5CameraMoveScript.isMove7P3 = true;
 	}
 	
 	void waitForMove8P3()
 	{
 		isRotate8th = false;
-		flag = false;
+		isStepScheduled = false;
 		L5CameraMoveScript.isMove8P3 = true;
 	}
 	
 	void waitForEndRotation1()
 	{
 		Rotation1Done = false;
-		flag = false;
+		isStepScheduled = false;
 		
 		L5CameraMoveScript.isMove3 = false;	
 		// Mouse look is restored with its angles zeroed, and newValue set so SmoothMouseLook picks
@@ -349,7 +351,7 @@ public class L5CameraRotateScript : MonoBehaviour
 	void waitForEndRotation2()
 	{
 		Rotation2Done = false;
-		flag = false;
+		isStepScheduled = false;
 		
 		
 		GetComponent<SmoothMouseLook>().enabled = true;
@@ -372,7 +374,7 @@ public class L5CameraRotateScript : MonoBehaviour
 		// Clears Rotation2Done and isRotate9th so neither branch runs again after part three.
 		Rotation2Done = false;
 		isRotate9th = false;
-		flag = false;
+		isStepScheduled = false;
 		
 		GetComponent<SmoothMouseLook>().enabled = true;
 		SmoothMouseLook.rotationX = 0;

@@ -12,8 +12,8 @@ public class camRotateScript : MonoBehaviour {
 	public static  bool firstPositionChanged = false;
 	public static bool L4P2Moved = false;
 	public static bool isRotateSecond = false;
-	private bool flag = false;
-	private bool flag2 = false;
+	private bool isMoveScheduled = false;
+	private bool isRotateScheduled = false;
 	//Rotates upto a certain angle, turn of mouse rotation, move forward, once done turn on mouse rotation
 	
 	// Use this for initialization
@@ -27,33 +27,33 @@ public class camRotateScript : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
         // In level 2 this starts almost at once, since fewer than 9 kills holds at the start; in
-        // level 4 it starts after more than 21 kills. flag2 makes it start only once.
-        if (zombieDeath.NumOfZombiesKilled < 9 && PlayerPrefs.GetInt("currentGameLevel") == 2 && !flag2)
+        // level 4 it starts after more than 21 kills. isRotateScheduled makes it start only once.
+        if (zombieDeath.NumOfZombiesKilled < 9 && PlayerPrefs.GetInt("currentGameLevel") == 2 && !isRotateScheduled)
         {
             Invoke("isRotateFirstTrue", 2);
-            flag2 = true;
+            isRotateScheduled = true;
         }
-        if (zombieDeath.NumOfZombiesKilled > 21 && PlayerPrefs.GetInt("currentGameLevel") == 4 && !flag2)
+        if (zombieDeath.NumOfZombiesKilled > 21 && PlayerPrefs.GetInt("currentGameLevel") == 4 && !isRotateScheduled)
         {
             Invoke("isRotateFirstTrue", 2);
-            flag2 = true;
+            isRotateScheduled = true;
             L4P2Moved = true;
         }
 		if (isRotateFirst) {
 			transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(target1.position - transform.position), Time.deltaTime * 5f);
 			transform.eulerAngles = new Vector3(0.0f, transform.eulerAngles.y, 0.0f);
-			// flag lets the first turn schedule waitForMove once, and the second turn uses it to
-			// schedule its end once.
-			if (!flag) {
-				flag = true;
+			// isMoveScheduled lets the first turn schedule waitForMove once, and the second turn uses
+			// it to schedule its end once.
+			if (!isMoveScheduled) {
+				isMoveScheduled = true;
 				GetComponent<SmoothMouseLook>().enabled = false;
 				Invoke ("waitForMove", 1.2f);}
 		}
 		else if (isRotateSecond) {
             transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(target2.position - transform.position), Time.deltaTime * 5f);
 			transform.eulerAngles = new Vector3(0.0f, transform.eulerAngles.y, 0.0f);
-			if (flag) {
-				flag = false;
+			if (isMoveScheduled) {
+				isMoveScheduled = false;
 				GetComponent<SmoothMouseLook>().enabled= false;
 				Invoke ("waitForEndRotation", 1.2f);}
 		}

@@ -11,8 +11,8 @@ public class camRotateScript1: MonoBehaviour {
 	public static  bool firstPositionChanged1 = false;
     public static bool L4P3Moved = false;
 	public static bool isRotateSecond1 = false;
-	private bool flag = false;
-	private bool flag2 = false;
+	private bool isMoveScheduled = false;
+	private bool isRotateScheduled = false;
 	//Rotates upto a certain angle, turn of mouse rotation, move forward, once done turn on mouse rotation
 	
 	// Use this for initialization
@@ -25,10 +25,10 @@ public class camRotateScript1: MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        if (zombieDeath.NumOfZombiesKilled > 31 && !flag2)
+        if (zombieDeath.NumOfZombiesKilled > 31 && !isRotateScheduled)
         {
             Invoke("isRotateTrue", 2);
-            flag2 = true;
+            isRotateScheduled = true;
             // Clears the second-position flag so only L4P3Moved stays set.
             camRotateScript.L4P2Moved = false;
             L4P3Moved = true;
@@ -36,16 +36,16 @@ public class camRotateScript1: MonoBehaviour {
 		if (isRotateFirst) {
 			transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(target1.position - transform.position), Time.deltaTime * 5f);
 			transform.eulerAngles = new Vector3(0.0f, transform.eulerAngles.y, 0.0f);
-			if (!flag) {
-				flag = true;
+			if (!isMoveScheduled) {
+				isMoveScheduled = true;
 				GetComponent<SmoothMouseLook>().enabled = false;
 				Invoke ("waitForMove", 1.2f);}
 		}
 		else if (isRotateSecond1) {
             transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(target2.position - transform.position), Time.deltaTime * 5f);
 			transform.eulerAngles = new Vector3(0.0f, transform.eulerAngles.y, 0.0f);
-			if (flag) {
-				flag = false;
+			if (isMoveScheduled) {
+				isMoveScheduled = false;
 				GetComponent<SmoothMouseLook>().enabled= false;
 				Invoke ("waitForEndRotation", 1.2f);}
 		}
@@ -64,8 +64,8 @@ public class camRotateScript1: MonoBehaviour {
 		SmoothMouseLook.rotationX = 0f; // sets player's desired looking direction
 		SmoothMouseLook.rotationY = 0f; // sets player's desired looking direction
 		SmoothMouseLook.newValue = true; // enables the setting to take effect
-		// This disables camRotateScript, not this script, so flag2 alone stops it from running
-		// again.
+		// This disables camRotateScript, not this script, so isRotateScheduled alone stops it from
+		// running again.
 		transform.gameObject.GetComponent<camRotateScript>().enabled = false;
 		firstPositionChanged1 = true;
 		// Unlike camRotateScript, p2ZombiesActivate must be set here, or this throws.
