@@ -39,7 +39,7 @@ public class GamePlayButtonsHandler : MonoBehaviour
 	public GameObject[] pauseTips;
 	int randomTipsGenerator;
 	
-	int randomScreamSoundGenerator = 0;
+	int screamSoundIndex = 0;
 	
 	public GameObject Welldone;
 	public AudioClip WelldoneSound;
@@ -70,9 +70,9 @@ public class GamePlayButtonsHandler : MonoBehaviour
 	/// 120.98 gives 2 minutes and 0 seconds. The same applies to 181 as "03:00" and to the
 	/// 21-second power-up timers as "00:20".
 	/// </summary>
-	private float timer1 = 121f;
-	private float timer4 = 181f;
-	private int timer2;
+	private float level2Timer = 121f;
+	private float level4Timer = 181f;
+	private int levelSecondsLeft;
 	private string timeshow;
 	
 	public Text timerText;
@@ -98,14 +98,14 @@ public class GamePlayButtonsHandler : MonoBehaviour
 	public GameObject dummyPlayerP2;
 	public GameObject dummyPlayerP3;
 	bool dummyPurchased = false;
-	private float timer11Dummy = 21f;
-	private int timer21Dummy;
+	private float dummyTimer = 21f;
+	private int dummySecondsLeft;
 	private string timeshow1Dummy;
 	public GameObject timerText1Dummy;
 
 	bool TimeSlowPurchased = false;
-	private float timer11TimeSlow = 21f;
-	private int timer21TimeSlow;
+	private float timeSlowTimer = 21f;
+	private int timeSlowSecondsLeft;
 	private string timeshow1TimeSlow;
 	public GameObject timerText1TimeSlow;
 	
@@ -145,10 +145,10 @@ public class GamePlayButtonsHandler : MonoBehaviour
 		playerHitValueCount = 100;
 		playerHitValue = 100;
 		isCamRotate = true;
-		timer1 = 121f;
-		timer11Dummy = 21f;
-		timer11TimeSlow = 21f;
-		timer4 = 181f;
+		level2Timer = 121f;
+		dummyTimer = 21f;
+		timeSlowTimer = 21f;
+		level4Timer = 181f;
 		sightDisappear = false;
 		MF_MC = false;
 		
@@ -187,7 +187,7 @@ public class GamePlayButtonsHandler : MonoBehaviour
 		// runs.
 		if(dummyPurchased)
 		{
-			if(timer11Dummy>0)
+			if(dummyTimer>0)
 			{
 				if (PlayerPrefs.GetInt("currentGameLevel") == 4) {
 					if (camRotateScript.L4P2Moved) {
@@ -214,8 +214,8 @@ public class GamePlayButtonsHandler : MonoBehaviour
 				}
 
 				timerText1Dummy.SetActive(true);
-				timer11Dummy-=Time.deltaTime;
-				timer21Dummy=(int)timer11Dummy;
+				dummyTimer-=Time.deltaTime;
+				dummySecondsLeft=(int)dummyTimer;
 			}
 			else
 			{
@@ -240,19 +240,19 @@ public class GamePlayButtonsHandler : MonoBehaviour
 			// left gives 20 % 60 = 20 and 20 / 60 = 0, so it shows "00:20". After the timer goes
 			// negative, the cast turns the small negative remainder into 0, so it settles on
 			// "00:00".
-			int seconds = (int) (timer11Dummy % 60f == 60f ? 0f : timer11Dummy % 60f);
-			int minutes = timer21Dummy / 60;
+			int seconds = (int) (dummyTimer % 60f == 60f ? 0f : dummyTimer % 60f);
+			int minutes = dummySecondsLeft / 60;
 			timeshow1Dummy = string.Format("{0:00}:{1:00}",minutes,seconds);
 			timerText1Dummy.GetComponent<Text>().text = "" + timeshow1Dummy;
 		}
 
 		if(TimeSlowPurchased)
 		{
-			if(timer11TimeSlow>0)
+			if(timeSlowTimer>0)
 			{
 				timerText1TimeSlow.SetActive(true);
-				timer11TimeSlow-=Time.deltaTime;
-				timer21TimeSlow=(int)timer11TimeSlow;
+				timeSlowTimer-=Time.deltaTime;
+				timeSlowSecondsLeft=(int)timeSlowTimer;
 			}
 			else
 			{
@@ -262,21 +262,21 @@ public class GamePlayButtonsHandler : MonoBehaviour
 				TimeSlowPurchased = false;
 			}
 			
-			int seconds1 = (int) (timer11TimeSlow % 60f == 60f ? 0f : timer11TimeSlow % 60f);
-			int minutes1 = timer21TimeSlow / 60;
+			int seconds1 = (int) (timeSlowTimer % 60f == 60f ? 0f : timeSlowTimer % 60f);
+			int minutes1 = timeSlowSecondsLeft / 60;
 			timeshow1TimeSlow = string.Format("{0:00}:{1:00}",minutes1,seconds1);
 			timerText1TimeSlow.GetComponent<Text>().text = "" + timeshow1TimeSlow;
 		}
 
 		if (PlayerPrefs.GetInt ("currentGameLevel") == 2 && !MF_MC) {
-			if(timer1 >= 0)
+			if(level2Timer >= 0)
 			{
-				timer1-=Time.deltaTime;
-				timer2=(int)timer1;
+				level2Timer-=Time.deltaTime;
+				levelSecondsLeft=(int)level2Timer;
 			}
 			
-			int seconds = (int) (timer1 % 60f == 60f ? 0f : timer1 % 60f);
-			int minutes = timer2 / 60;
+			int seconds = (int) (level2Timer % 60f == 60f ? 0f : level2Timer % 60f);
+			int minutes = levelSecondsLeft / 60;
 			timeshow = string.Format("{0:00}:{1:00}",minutes,seconds);
 			timerText.GetComponent<Text>().text = "" + timeshow;
 
@@ -306,13 +306,13 @@ public class GamePlayButtonsHandler : MonoBehaviour
 		}
 
 		if (PlayerPrefs.GetInt ("currentGameLevel") == 4 && !MF_MC) {
-			if (timer4 >= 0) {
-				timer4 -= Time.deltaTime;
-				timer2 = (int)timer4;
+			if (level4Timer >= 0) {
+				level4Timer -= Time.deltaTime;
+				levelSecondsLeft = (int)level4Timer;
 			}
 			
-			int seconds = (int)(timer4 % 60f == 60f ? 0f : timer4 % 60f);
-			int minutes = timer2 / 60;
+			int seconds = (int)(level4Timer % 60f == 60f ? 0f : level4Timer % 60f);
+			int minutes = levelSecondsLeft / 60;
 			timeshow = string.Format ("{0:00}:{1:00}", minutes, seconds);
 			timerText.GetComponent<Text> ().text = "" + timeshow;
 
@@ -640,12 +640,12 @@ public class GamePlayButtonsHandler : MonoBehaviour
 			// again with 5 seconds left gives 25. The first use starts at 21, which shows "00:20".
 			if(TimeSlowPurchased)
 			{
-				timer11TimeSlow +=20.0f;
+				timeSlowTimer +=20.0f;
 			}
 			else
 			{
 				TimeSlowPurchased = true;
-				timer11TimeSlow = 21.0f;
+				timeSlowTimer = 21.0f;
 			}
 			PlayerPrefs.SetInt("TimeSlowCounter",PlayerPrefs.GetInt("TimeSlowCounter")-1);
 		} 
@@ -668,12 +668,12 @@ public class GamePlayButtonsHandler : MonoBehaviour
 			// repeat adds 20.
 			if(dummyPurchased)
 			{
-				timer11Dummy +=20.0f;
+				dummyTimer +=20.0f;
 			}
 			else
 			{
 				dummyPurchased = true;
-				timer11Dummy = 21.0f;
+				dummyTimer = 21.0f;
 			}
 			PlayerPrefs.SetInt("DummyCounter",PlayerPrefs.GetInt("DummyCounter")-1);
 		} 	
@@ -703,7 +703,7 @@ public class GamePlayButtonsHandler : MonoBehaviour
 	{
 		// This only clears the decoy once under a second remains, so a timer extended by another
 		// purchase is not cut short.
-		if(timer11Dummy<1)
+		if(dummyTimer<1)
 		{
 			ZombiesAI.dummyPlayerTriger = 0;
 			ZombiesDogAI.dummyPlayerTriger = 0;
@@ -925,14 +925,14 @@ public class GamePlayButtonsHandler : MonoBehaviour
 		if(PlayerPrefs.GetString("SoundOn")=="True" &&!ZombiesAI.isMissionFailed && !isMissionComplete
 		   && !isPause && !ZombiesAI.isPlayerDeathOccured)
 		{
-			if(randomScreamSoundGenerator == 0)
+			if(screamSoundIndex == 0)
 			{
 				if(MyAudioSettings.soundEffects==1)
 				{
 					audio.PlayOneShot(ZombiesScreamingSound[0],2.0f);
 				}
 				
-				randomScreamSoundGenerator=1;
+				screamSoundIndex=1;
 			}
 			else
 			{
@@ -940,7 +940,7 @@ public class GamePlayButtonsHandler : MonoBehaviour
 				{
 					audio.PlayOneShot(ZombiesScreamingSound[1],2.0f);
 				}
-				randomScreamSoundGenerator=0;
+				screamSoundIndex=0;
 				
 			}
 		}

@@ -387,12 +387,12 @@ public class ZombiesAI : MonoBehaviour
     void playerdeath()
     {
         // Main camera needs a parent here, or this throws.
-        GameObject ForMakingSurePlayerIsGone = Camera.main.transform.parent.gameObject;
+        GameObject oldCameraParent = Camera.main.transform.parent.gameObject;
         GameObject newObj = new GameObject("Camera Parent");
         fpsanim.transform.parent = null;
-        newObj.transform.position = ForMakingSurePlayerIsGone.transform.position;
-        newObj.transform.rotation = ForMakingSurePlayerIsGone.transform.rotation;
-        newObj.transform.parent = ForMakingSurePlayerIsGone.transform.parent;
+        newObj.transform.position = oldCameraParent.transform.position;
+        newObj.transform.rotation = oldCameraParent.transform.rotation;
+        newObj.transform.parent = oldCameraParent.transform.parent;
         fpsanim.transform.parent = newObj.transform;
         fpsanim.GetComponent<Animator>().enabled = true;
         fpsanim.GetComponent<Animator>().enabled = true;

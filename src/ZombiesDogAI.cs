@@ -186,12 +186,12 @@ public class ZombiesDogAI : MonoBehaviour
 
     void playerdeath()
     {
-        GameObject ForMakingSurePlayerIsGone = Camera.main.transform.parent.gameObject;
+        GameObject oldCameraParent = Camera.main.transform.parent.gameObject;
         GameObject newObj = new GameObject("Camera Parent");
         fpsanim.transform.parent = null;
-        newObj.transform.position = ForMakingSurePlayerIsGone.transform.position;
-        newObj.transform.rotation = ForMakingSurePlayerIsGone.transform.rotation;
-        newObj.transform.parent = ForMakingSurePlayerIsGone.transform.parent;
+        newObj.transform.position = oldCameraParent.transform.position;
+        newObj.transform.rotation = oldCameraParent.transform.rotation;
+        newObj.transform.parent = oldCameraParent.transform.parent;
         fpsanim.transform.parent = newObj.transform;
         fpsanim.GetComponent<Animator>().enabled = true;
         zombiesActivate[0].SetActive(true);
