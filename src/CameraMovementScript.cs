@@ -17,7 +17,7 @@ public class CameraMovementScript : MonoBehaviour {
 	void Update () {
 		if(istransform){
 		Vector3 forward = transform.TransformDirection(Vector3.forward * 5);
-		rigidbody.MovePosition(new Vector3(rigidbody.position.x,rigidbody.position.y,rigidbody.position.z) + forward * Time.deltaTime);
+		rigidbody.MovePosition(rigidbody.position + forward * Time.deltaTime);
 
 		FPSRigidBodyWalker.inputY=1;
 		// stoptransform is queued again on every moving frame. The first call, 0.8 s after the

@@ -617,9 +617,9 @@ public class GamePlayButtonsHandler : MonoBehaviour
 
 		// A medikit is spent only when health is below 100. It always restores to the full 100
 		// rather than adding a fixed amount.
-		if(PlayerPrefs.GetInt("MedikitCounter") >= 1 && playerHitValueCount <100)
+		if(PlayerPrefs.GetInt("MedikitCounter") >= 1 && playerHitValueCount < playerHitValue)
 		{
-			playerHitValueCount = 100;
+			playerHitValueCount = playerHitValue;
 			PlayerPrefs.SetInt("MedikitCounter",PlayerPrefs.GetInt("MedikitCounter")-1);
 		} 
 	}

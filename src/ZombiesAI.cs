@@ -395,7 +395,6 @@ public class ZombiesAI : MonoBehaviour
         newObj.transform.parent = oldCameraParent.transform.parent;
         fpsanim.transform.parent = newObj.transform;
         fpsanim.GetComponent<Animator>().enabled = true;
-        fpsanim.GetComponent<Animator>().enabled = true;
         // zombiesActivate needs at least two entries.
         zombiesActivate[0].SetActive(true);
         zombiesActivate[1].SetActive(true);

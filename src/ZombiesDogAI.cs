@@ -153,7 +153,7 @@ public class ZombiesDogAI : MonoBehaviour
                 }
                 // nav.speed is 0 here, so this move adds no distance.
                 Vector3 v = zombiesDogsForDist.TransformDirection(0, 0, nav.speed);
-                rigidbody.MovePosition(new Vector3(rigidbody.position.x, rigidbody.position.y, rigidbody.position.z) + v * Time.deltaTime);
+                rigidbody.MovePosition(rigidbody.position + v * Time.deltaTime);
             }
         }
 

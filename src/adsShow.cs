@@ -2,12 +2,6 @@ using UnityEngine;
 
 public class adsShow : MonoBehaviour
 {
-    public adsShow()
-    {
-    }
-
-   
-
     // Use this for initialization
     void Awake()
     {

@@ -73,7 +73,6 @@ public class zombieDeath : MonoBehaviour
             if(ZombieModel.gameObject.GetComponent<ZombiesAI>().isAttacked == false){
                 // A crawler killed before attacking skips the death animation: it freezes in pose
                 // and is removed after 1.5s.
-                ZombieModel.GetComponent<Animator>().enabled = false;
                 ZombieModel.gameObject.GetComponent<Animator>().enabled = false;
                 ZombieModel.gameObject.GetComponent<ZombiesAI>().enemytype = 0;
                 Destroy(ZombieModel, 1.5f);
