@@ -98,7 +98,7 @@ public class L5CameraRotateScript : MonoBehaviour
 		
 		
 		
-		if(isRotateFirst)    //S_0
+		if(isRotateFirst)
 		{
 			// Slerp by deltaTime * 5 eases toward the marker; the next line zeroes pitch and roll
 			// so the camera stays level.
@@ -115,7 +115,7 @@ public class L5CameraRotateScript : MonoBehaviour
 			}
 		}
 		
-		else if(isRotateSecond) //M_1
+		else if(isRotateSecond)
 		{
 			transform.rotation = Quaternion.Slerp (transform.rotation , Quaternion.LookRotation(P1M2.position-transform.position) , Time.deltaTime * 5);
 			transform.eulerAngles = new Vector3 (0 , transform.eulerAngles.y , 0);
@@ -127,7 +127,7 @@ public class L5CameraRotateScript : MonoBehaviour
 				Invoke("waitForMove2",0.8f);
 			}
 		}
-		else if(isRotate3rd) //M_2
+		else if(isRotate3rd)
 		{
 			transform.rotation = Quaternion.Slerp (transform.rotation , Quaternion.LookRotation(P1M3.position-transform.position) , Time.deltaTime * 5);
 			transform.eulerAngles = new Vector3 (0 , transform.eulerAngles.y , 0);
@@ -139,7 +139,7 @@ public class L5CameraRotateScript : MonoBehaviour
 				Invoke("waitForMove3",0.8f);
 			}
 		}
-		else if(Rotation1Done) //M_3
+		else if(Rotation1Done)
 		{
 			if(!isStepScheduled)
 			{
@@ -229,7 +229,7 @@ public class L5CameraRotateScript : MonoBehaviour
 		//PART3 END
 		
 		
-		else if(Rotation2Done && !isStepScheduled)   //M_3  endRotationPart2(center)
+		else if(Rotation2Done && !isStepScheduled)
 		{
 
 			isStepScheduled = true;

@@ -125,7 +125,6 @@ public class ZombiesAI : MonoBehaviour
             enemytype = enemytype * 2;
             slowZombieDone = false;
         }
-        //******* For P4-L1 ****
         if (dummyPlayerTriger != 0 && !dummyPlayerFollow)
         {
             // Switches the target to the dummy at index 1, clears attacks, and lowers the stopping

@@ -64,7 +64,6 @@ public class ZombiesDogAI : MonoBehaviour
             ZombieDoglocalSpeed = ZombieDoglocalSpeed * 2;
             slowZombieDone = false;
         }
-        //******* For P4-L1 ****
         if (dummyPlayerTriger != 0 && !dummyPlayerFollow)
         {
             playerIndex = 1;
