@@ -44,7 +44,7 @@ public class MenuButtonsHandler : MonoBehaviour
 	private int weaponNum;
 	private bool isQuit;
 	private bool isSettings;
-	int BuyShopItemsCounter;
+	int shopItemNum;
 	bool isCancelShopItems;
 	public static bool IsImageState = false;
 	public GameObject[] demoHands;
@@ -1180,7 +1180,7 @@ public class MenuButtonsHandler : MonoBehaviour
 			BuyShopItems [3].SetActive (false);
 			BuyShopItems [4].SetActive (false);
 			
-			BuyShopItemsCounter = 0;
+			shopItemNum = 0;
 			
 			BuyShopItemsConfirmationTexts [0].GetComponentInChildren<Image> ().enabled = false;
 			BuyShopItemsConfirmationTexts [0].GetComponent<Animator> ().enabled = false;
@@ -1208,7 +1208,7 @@ public class MenuButtonsHandler : MonoBehaviour
 			BuyShopItems [3].SetActive (false);
 			BuyShopItems [4].SetActive (false);
 			
-			BuyShopItemsCounter = 1;
+			shopItemNum = 1;
 			
 			shopItemShow = true;
 		}
@@ -1231,7 +1231,7 @@ public class MenuButtonsHandler : MonoBehaviour
 			BuyShopItems [3].SetActive (false);
 			BuyShopItems [4].SetActive (false);
 				
-			BuyShopItemsCounter = 2;
+			shopItemNum = 2;
 			
 			shopItemShow = true;
 		}
@@ -1252,7 +1252,7 @@ public class MenuButtonsHandler : MonoBehaviour
 			BuyShopItems [2].SetActive (false);
 			BuyShopItems [0].SetActive (false);
 			BuyShopItems [4].SetActive (false);
-			BuyShopItemsCounter = 3;
+			shopItemNum = 3;
 			
 			shopItemShow = true;
 		}
@@ -1273,7 +1273,7 @@ public class MenuButtonsHandler : MonoBehaviour
 			BuyShopItems [3].SetActive (false);
 			BuyShopItems [0].SetActive (false);
 			
-			BuyShopItemsCounter = 4;
+			shopItemNum = 4;
 			
 			shopItemShow = true;
 		}
@@ -1305,7 +1305,7 @@ public class MenuButtonsHandler : MonoBehaviour
 			purchaseDummyImgResult.enabled = false;
 			purchaseScopeImgResult.enabled = false;
 			purchaseTimeSlowImgResult.enabled = false;
-			BuyShopItemsConfirmationTexts [BuyShopItemsCounter].GetComponent<Animator> ().enabled = false;
+			BuyShopItemsConfirmationTexts [shopItemNum].GetComponent<Animator> ().enabled = false;
 		}
 		shopItemShow = false;
 	}
@@ -1726,7 +1726,7 @@ public class MenuButtonsHandler : MonoBehaviour
 
 	public void OnBuyConfirmationItemsClick()
 	{
-		if (BuyShopItemsCounter == 0) {
+		if (shopItemNum == 0) {
 			purchaseMedikitImgResult.enabled = true;
 			if (!medikitFirstTime) {
 				medikitFirstTime = true;
@@ -1769,7 +1769,7 @@ public class MenuButtonsHandler : MonoBehaviour
 			}
 		}
 		
-		else if (BuyShopItemsCounter == 1) {
+		else if (shopItemNum == 1) {
 			purchaseScopeImgResult.enabled = true;
 			if (PlayerPrefs.GetInt ("totalGameGold") >= 5) {
 				
@@ -1801,7 +1801,7 @@ public class MenuButtonsHandler : MonoBehaviour
 
 		} 
 		
-		else if (BuyShopItemsCounter == 2) {
+		else if (shopItemNum == 2) {
 			purchaseTimeSlowImgResult.enabled = true;
 			if (PlayerPrefs.GetInt ("totalGameGold") >= 7) {
 				
@@ -1832,7 +1832,7 @@ public class MenuButtonsHandler : MonoBehaviour
 			BuyShopItemsConfirmationTexts [2].GetComponent<Animator> ().enabled = true;
 		}
 		
-		else if (BuyShopItemsCounter == 3) {
+		else if (shopItemNum == 3) {
 			purchaseDummyImgResult.enabled = true;
 			if (PlayerPrefs.GetInt ("totalGameGold") >= 10) {
 				
@@ -1865,7 +1865,7 @@ public class MenuButtonsHandler : MonoBehaviour
 
 		}
 		
-		else if ((BuyShopItemsCounter == 4) ) {
+		else if ((shopItemNum == 4) ) {
 			
 			if (PlayerPrefs.GetInt ("totalGameGold") >= 10) {
 				

@@ -5,22 +5,22 @@ public class ScalingObjects : MonoBehaviour {
     /// The two flags take turns so only one scale call is pending at a time; each call flips both
     /// flags.
     /// </summary>
-    bool isReloadChk = true;
-    bool isReloadChk1;
+    bool isScaleInNext = true;
+    bool isScaleOutNext;
 	// Use this for initialization
 	void Start () {
-        isReloadChk = true;
+        isScaleInNext = true;
 	}
 	
 	// Update is called once per frame
 	void Update () {
         // Invoke is called every frame while the flag is set, so several calls stack up within the
         // 0.3 second delay before the first one clears it.
-        if (isReloadChk)
+        if (isScaleInNext)
         {
             Invoke("scaleIn", 0.3f);
         }
-        if (isReloadChk1)
+        if (isScaleOutNext)
         {
             Invoke("scaleOut", 0.3f);
         }
@@ -28,13 +28,13 @@ public class ScalingObjects : MonoBehaviour {
     void scaleIn()
     {
         transform.localScale = new Vector3(0.97f, 0.97f, 0.97f);
-        isReloadChk = false;
-        isReloadChk1 = true;
+        isScaleInNext = false;
+        isScaleOutNext = true;
     }
     void scaleOut()
     {
         transform.localScale = new Vector3(1.05f, 1.05f, 1.05f);
-        isReloadChk1 = false;
-        isReloadChk = true;
+        isScaleOutNext = false;
+        isScaleInNext = true;
     }
 }
