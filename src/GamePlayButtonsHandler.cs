@@ -100,13 +100,13 @@ public class GamePlayButtonsHandler : MonoBehaviour
 	bool dummyPurchased = false;
 	private float dummyTimer = 21f;
 	private int dummySecondsLeft;
-	private string timeshow1Dummy;
+	private string dummyTimeShow;
 	public GameObject timerText1Dummy;
 
 	bool TimeSlowPurchased = false;
 	private float timeSlowTimer = 21f;
 	private int timeSlowSecondsLeft;
-	private string timeshow1TimeSlow;
+	private string timeSlowTimeShow;
 	public GameObject timerText1TimeSlow;
 	
 	public Text coinRewaredOnMissionComplete;
@@ -242,8 +242,8 @@ public class GamePlayButtonsHandler : MonoBehaviour
 			// "00:00".
 			int seconds = (int) (dummyTimer % 60f == 60f ? 0f : dummyTimer % 60f);
 			int minutes = dummySecondsLeft / 60;
-			timeshow1Dummy = string.Format("{0:00}:{1:00}",minutes,seconds);
-			timerText1Dummy.GetComponent<Text>().text = "" + timeshow1Dummy;
+			dummyTimeShow = string.Format("{0:00}:{1:00}",minutes,seconds);
+			timerText1Dummy.GetComponent<Text>().text = "" + dummyTimeShow;
 		}
 
 		if(TimeSlowPurchased)
@@ -264,8 +264,8 @@ public class GamePlayButtonsHandler : MonoBehaviour
 			
 			int seconds1 = (int) (timeSlowTimer % 60f == 60f ? 0f : timeSlowTimer % 60f);
 			int minutes1 = timeSlowSecondsLeft / 60;
-			timeshow1TimeSlow = string.Format("{0:00}:{1:00}",minutes1,seconds1);
-			timerText1TimeSlow.GetComponent<Text>().text = "" + timeshow1TimeSlow;
+			timeSlowTimeShow = string.Format("{0:00}:{1:00}",minutes1,seconds1);
+			timerText1TimeSlow.GetComponent<Text>().text = "" + timeSlowTimeShow;
 		}
 
 		if (PlayerPrefs.GetInt ("currentGameLevel") == 2 && !MF_MC) {
